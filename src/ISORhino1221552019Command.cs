@@ -1,9 +1,6 @@
 using Rhino;
 using Rhino.Commands;
-using Rhino.Geometry;
-using Rhino.Input.Custom;
 using Rhino.PlugIns;
-using Rhino.UI;
 using RhinoWindows.Controls;
 
 namespace ISORhino1221552019
